@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Concurrent;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+
+namespace ProductionDashboard.API
+{
+	/// <summary>
+	/// Formats Refit URL and query values: enums by their EnumMember value, dates as day-only
+	/// strings, everything else with the invariant culture.
+	/// </summary>
+	public class UrlParameterFormatter : Refit.IUrlParameterFormatter
+	{
+		public virtual string Format(object parameterValue, ICustomAttributeProvider attributeProvider, Type type)
+		{
+			// Throws even when the value is null, so callers must always pass the attribute
+			// provider.
+			if (attributeProvider == null)
+			{
+				throw new ArgumentNullException(nameof(attributeProvider));
+			}
+			// A Format on the Query attribute is applied inside "{0:...}"; otherwise the plain
+			// value is used.
+			string format = attributeProvider.GetCustomAttributes(typeof(Refit.QueryAttribute), true).OfType<Refit.QueryAttribute>().FirstOrDefault()?.Format;
+			EnumMemberAttribute enumAttribute = null;
+			if (parameterValue != null)
+			{
+				Type parameterType = parameterValue.GetType();
+				if (parameterType.IsEnum)
+				{
+					// Caches each enum type's member attribute by name. A value with no declared
+					// member name makes First throw.
+					enumAttribute = EnumMemberCache
+						.GetOrAdd(parameterType, (t) => new ConcurrentDictionary<string, EnumMemberAttribute>())
+						.GetOrAdd((string)parameterValue.ToString(),
+							val => parameterType.GetMember(val).First().GetCustomAttribute<EnumMemberAttribute>()
+						);
+				}
+
+				if (parameterType == typeof(DateTime?) || parameterType == typeof(DateTime) ||
+					parameterType == typeof(DateTimeOffset?) || parameterType == typeof(DateTimeOffset))
+				{
+					if (parameterValue is DateTime val)
+					{
+						// Local times become UTC before the time of day is dropped, so 01:00 local
+						// at UTC+2 yields the previous day.
+						if (val.Kind == DateTimeKind.Local)
+							val = val.ToUniversalTime();
+
+						return val.ToString("yyyyMMdd");
+					}
+					else if (parameterValue is DateTimeOffset offset)
+					{
+						return offset.ToUniversalTime().ToString("yyyyMMdd");
+					}
+				}
+			}
+			// A null value gives null, whatever the Format says.
+			return parameterValue != null ? string.Format(CultureInfo.InvariantCulture, string.IsNullOrWhiteSpace(format) ? "{0}" : "{0:" + format + "}", enumAttribute?.Value ?? parameterValue) : null;
+		}
+
+		static readonly ConcurrentDictionary<Type, ConcurrentDictionary<string, EnumMemberAttribute>> EnumMemberCache =
+			new ConcurrentDictionary<Type, ConcurrentDictionary<string, EnumMemberAttribute>>();
+	}
+}

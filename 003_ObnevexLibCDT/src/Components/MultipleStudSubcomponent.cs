@@ -1,0 +1,53 @@
+using Obnevex.LibCDT.Operations;
+
+namespace Obnevex.LibCDT.Components;
+
+[Component("MSB")]
+public class MultipleStudSubcomponent : ISubComponent
+{
+    public IEnumerable<IOperation> Operations { get; } = new List<IOperation>();
+    public CDTList<IComponent> Components { get; } = new();
+    public Dimension Dimensions { get; set; }
+    public Position Position { get; set; }
+    public string Designation { get; set; }
+    [MemberNotNull(nameof(Designation))]
+    public void Parse(CDTFileReader reader)
+    {
+        // The first three numbers are dimensions and the next three the position, the reverse of
+        // the names used here.
+        string line = reader.ReadLineOrThrow();
+
+        (double x, double y, double z, double dx1, double dy1, double dz1, string designation)
+            = line.GetValues<double, double, double, double, double, double, string>();
+
+        Position = new(dx1, dy1, dz1);
+        Dimensions = new(x.ToMillimeters(),
+            y.ToMillimeters(),
+            z.ToMillimeters());
+        Designation = designation;
+
+
+        // Every line before MSE; is parsed as a plain stud; without that marker the loop never
+        // ends once input runs out.
+        while ((line = reader.PeekLine()) != "MSE;")
+        {
+            Stud component = new();
+
+            component.Parse(reader);
+
+            Components.Add(component);
+        }
+
+        if (line == "MSE;")
+            line = reader.ReadLine();
+    }
+    public void Write(CDTWriter builder)
+    {
+        builder.WriteLine("MSB", Dimensions, Position, Designation);
+
+        foreach (IComponent component in Components)
+            component.Write(builder);
+
+        builder.WriteLine("MSE;");
+    }
+}

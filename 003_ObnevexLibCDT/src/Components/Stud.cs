@@ -1,0 +1,127 @@
+using Obnevex.LibCDT.Operations;
+
+namespace Obnevex.LibCDT.Components;
+
+/// <summary>
+/// An ST line holds dimensions, a position and four text fields; the sub-assembly parsers also read
+/// their studs with this.
+/// </summary>
+[Component("ST")]
+public class Stud : BaseComponent
+{
+    /// <summary>
+    /// Gets or sets the study type.
+    /// </summary>
+    public string Type { get; set; }
+
+    /// <summary>
+    /// Gets or sets the study length.
+    /// </summary>
+    public string Length { get; set; }
+
+    /// <summary>
+    /// Gets or sets the study measurement.
+    /// </summary>
+    public string Measurement { get; set; }
+
+    /// <summary>
+    /// Gets or sets the study quality.
+    /// </summary>
+    public string Quality { get; set; }
+
+    [MemberNotNull(nameof(Type), nameof(Length), nameof(Measurement), nameof(Quality))]
+    public override void Parse(CDTFileReader reader)
+    {
+        (double x1, double x2, double x3, double x4, double x5, double x6, string type, string length,
+            string measurement, string quality) =
+            reader.ReadLineOrThrow().GetValues<double, double, double, double, double, double, string, string, string,
+                string>();
+
+        // The first three numbers are dimensions in millimetres and the next three the position.
+        Dimensions = new(x1.ToMillimeters(), x2.ToMillimeters(), x3.ToMillimeters());
+        Position = new(x4, x5, x6);
+        Type = type;
+        Length = length;
+        Measurement = measurement;
+        Quality = quality;
+    }
+    public override void Write(CDTWriter builder)
+    {
+        builder.WriteLine("ST", Dimensions, Position, Type, Length, Measurement, Quality);
+    }
+}
+
+/// <summary>
+/// Represents an angular stud.
+/// </summary>
+[Component("STA")]
+public class StudAngular : Stud
+{
+    public double VerticalAngle { get; set; }
+    public double HorizontalAngle { get; set; }
+    public double RotationAngle { get; set; }
+
+    public List<Cut> Cuts { get; set; } = new();
+
+    public List<Notch> Notches { get; set; } = new();
+
+
+    /// <summary>
+    /// Reads the STA line, then any CUT and NOT lines, until a STE; marker or the end of input.
+    /// </summary>
+    public override void Parse(CDTFileReader reader)
+    {
+        string line = reader.ReadLineOrThrow();
+
+        (double x1, double x2, double x3, double x4, double x5, double x6, double verticalAngle, double horizontalAngle,
+                double rotationAngle, string type, string length, string measurement,
+                string quality) =
+            line.GetValues<double, double, double, double, double, double, double, double, double, string, string,
+                string,
+                string>();
+
+        Dimensions = new(x1.ToMillimeters(), x2.ToMillimeters(), x3.ToMillimeters());
+        Position = new(x4, x5, x6);
+        VerticalAngle = verticalAngle;
+        HorizontalAngle = horizontalAngle;
+        RotationAngle = rotationAngle;
+        Type = type;
+        Length = length;
+        Measurement = measurement;
+        Quality = quality;
+
+        bool b = false;
+        // A line whose id is not CUT, NOT or STE; is never consumed, so the loop would peek it
+        // forever.
+        while ((line = reader.PeekLine()) != null && !b)
+        {
+            switch (line.GetFunctionId())
+            {
+                case "CUT":
+                    Cuts.Add(new(reader.ReadLineOrThrow()));
+                    break;
+                case "NOT":
+                    Notches.Add(new(reader.ReadLineOrThrow()));
+                    break;
+                case "STE;":
+                    reader.ReadLine();
+                    b = true;
+                    break;
+            }
+        }
+    }
+    public override void Write(CDTWriter builder)
+    {
+        // Only the STA line is written; cuts, notches and the end marker are not written back.
+        builder.WriteLine("STA", Dimensions, Position, VerticalAngle, HorizontalAngle, RotationAngle, Type,
+            Length, Measurement, Quality);
+    }
+}
+
+/// <summary>
+/// Registered under STL and parsed exactly as a plain stud.
+/// </summary>
+[Component("STL")]
+public class StudLongitudal : Stud
+{
+}

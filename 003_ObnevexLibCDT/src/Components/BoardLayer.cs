@@ -11,7 +11,9 @@ public enum BoardLayerFace
     /// <summary>
     /// Also known as the outside layer or external layer.
     /// </summary>
-    Internal
+    Internal,
+    Inner = External,
+    Outer = Internal
 }
 
 /// <summary>

@@ -93,7 +93,7 @@ public class StudAngular : Stud
         bool b = false;
         // A line whose id is not CUT, NOT or STE; is never consumed, so the loop would peek it
         // forever.
-        while ((line = reader.PeekLine()) != null && !b)
+        while (!b && (line = reader.PeekLine()) != null)
         {
             switch (line.GetFunctionId())
             {

@@ -20,11 +20,11 @@ namespace Refit.Implementation
     [global::ProductionDashboard.API.HMIRefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude = true)]
     [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-    static class Generated
+    static class GeneratedProductionDashboard_API_HMI
     {        
         /// <inheritdoc />
         [global::System.Runtime.CompilerServices.ModuleInitializer]
-        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.Generated))]
+        [global::System.Diagnostics.CodeAnalysis.DynamicDependency(global::System.Diagnostics.CodeAnalysis.DynamicallyAccessedMemberTypes.All, typeof(global::Refit.Implementation.GeneratedProductionDashboard_API_HMI))]
         public static void Initialize()
         {
         }

@@ -1,0 +1,7 @@
+using ProductionDashboard.API.Core.Models;
+
+namespace ProductionDashboard.API.HMI.Models {
+	public class RoofPanelModel : PanelModel { }
+
+	public class FloorPanelModel : PanelModel { }
+}

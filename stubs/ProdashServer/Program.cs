@@ -76,6 +76,10 @@ app.Map("/{**path}", async context =>
     byte[] content = body.ToArray();
     Console.WriteLine($"{request.Method} {target} {Encoding.UTF8.GetString(content).ReplaceLineEndings("\\n")}");
 
+    // The list kept at the parent path, and where in it the element with the last segment as id stands.
+    JsonArray? siblings = ArrayAt(parent);
+    int index = siblings is null ? -1 : IndexOf(siblings, id);
+
     switch (request.Method)
     {
         case "GET":
@@ -84,10 +88,10 @@ app.Map("/{**path}", async context =>
                 response.ContentType = stored.ContentType;
                 await response.Body.WriteAsync(stored.Content);
             }
-            else if (ArrayAt(parent) is { } siblings && IndexOf(siblings, id) is var index && index != -1)
+            else if (index != -1)
             {
                 response.ContentType = "application/json";
-                await response.WriteAsync(siblings[index]!.ToJsonString());
+                await response.WriteAsync(siblings![index]!.ToJsonString());
             }
             else
             {
@@ -119,10 +123,10 @@ app.Map("/{**path}", async context =>
             break;
         }
         case "PUT":
-            if (ArrayAt(parent) is { } replaced && IndexOf(replaced, id) is var at && at != -1)
+            if (index != -1)
             {
-                replaced[at] = JsonNode.Parse(content);
-                Save(parent, replaced);
+                siblings![index] = JsonNode.Parse(content);
+                Save(parent, siblings);
             }
             else
             {
@@ -131,10 +135,10 @@ app.Map("/{**path}", async context =>
 
             break;
         case "DELETE":
-            if (ArrayAt(parent) is { } remaining && IndexOf(remaining, id) is var position && position != -1)
+            if (index != -1)
             {
-                remaining.RemoveAt(position);
-                Save(parent, remaining);
+                siblings!.RemoveAt(index);
+                Save(parent, siblings);
             }
             else if (!store.Remove(path))
             {

@@ -109,9 +109,7 @@ public class CdtFileTests
     [Fact]
     public void WritesAFileThatReadsBack()
     {
-        // An angular stud writes only its STA line and a board layer no BE;, so those records don't read back.
-        string[] notWrittenBack = { "STA", "CUT", "NOT", "STE", "BO", "BE" };
-        CDTFile file = CDTFile.FromString(string.Join("\n", CdtText.Full.Split('\n').Where(x => !notWrittenBack.Any(x.StartsWith))));
+        CDTFile file = CDTFile.FromString(CdtText.Full);
         string path = Path.GetTempFileName();
         file.Write(path);
 
@@ -120,7 +118,11 @@ public class CdtFileTests
         Assert.Contains("ELM:2400.5:1200:145:3:2400:2400x1200:C24;\nTS:", written);
         Assert.EndsWith("ROE;\nSTK:0:2400:1:7;\nEOF;", written);
         Assert.DoesNotContain("SPB", written);
-        Assert.Equal(written, CDTFile.Parse(path).WriteToString());
+        CDTFile readBack = CDTFile.Parse(path);
+        Assert.Single(readBack.Components.OfType<StudAngular>());
+        Assert.Equal(2, readBack.Components.OfType<BoardLayer>().Count());
+        Assert.Equal(file.Operations.Count(), readBack.Operations.Count());
+        Assert.Equal(written, readBack.WriteToString());
     }
 
     [Fact]

@@ -68,6 +68,7 @@ public class BoardLayer : IComponent, IComponentWithPositionDimensions
         // Written as the prefix plus the layer number, so only layers 0 to 9 map back to a
         // registered id.
         builder.WriteLine((Face == BoardLayerFace.External ? "BOI" : "BOO") + Layer.ToString(), Dimensions, Position, Designation);
+        builder.WriteLine("BE;");
     }
 
     /// <inheritdoc/>

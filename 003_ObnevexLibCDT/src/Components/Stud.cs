@@ -112,9 +112,10 @@ public class StudAngular : Stud
     }
     public override void Write(CDTWriter builder)
     {
-        // Only the STA line is written; cuts, notches and the end marker are not written back.
+        // Cuts and notches are not written back.
         builder.WriteLine("STA", Dimensions, Position, VerticalAngle, HorizontalAngle, RotationAngle, Type,
             Length, Measurement, Quality);
+        builder.WriteLine("STE;");
     }
 }
 

@@ -119,7 +119,7 @@ app.Map("/{**path}", async context =>
                     node["subcomponentUid"]!.GetValue<string>());
             }
 
-            await response.WriteAsJsonAsync(node["id"]?.ToString());
+            await response.WriteAsync(node["id"]?.ToString() ?? string.Empty);
             break;
         }
         case "PUT":

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 using Obnevex.LibCDT;
 using Obnevex.LibCDT.Components;
@@ -76,12 +77,18 @@ public class CdtFileTests
     }
 
     [Fact]
-    public void AnEofRecordWithValuesEndsTheParseBeforeTheRequiredFieldChecks()
+    public void ABlockThatRunsToTheEndOfInputThrows()
     {
-        CDTFile file = CDTFile.FromString("VERSION:1;\nEOF:x;\nPNO:P1;\n");
+        Assert.Throws<EndOfStreamException>(() => CDTFile.FromString(CdtText.Header + "SUB:945:1110:145:1500:45:0:Window;\n"));
+    }
 
-        Assert.Equal("1", file.Version);
-        Assert.Null(file.ProjectIdentifier);
+    [Fact]
+    public void APlainBoardIdIsLayerZeroAndWritesBack()
+    {
+        CDTFile file = CDTFile.FromString(CdtText.Header + "BOI:2400:1200:12:0:0:145:OSB;\nBE;\nEOF;");
+
+        Assert.Equal(0, file.Components.OfType<BoardLayer>().Single().Layer);
+        Assert.Contains("\nBOI:2400:1200:12:0:0:145:OSB;\nBE;\n", file.WriteToString());
     }
 
     [Theory]
@@ -89,9 +96,12 @@ public class CdtFileTests
     [InlineData("VERSION:1;\nDNO:D1;\nEOF;", "Could not find project identifier.")]
     [InlineData("PNO:P1;\nDNO:D1;\nEOF;", "Could not find file version.")]
     [InlineData("PNO:P1;\nEOF;", "Could not find drawing number.")]
+    [InlineData("VERSION:1;\nEOF:x;\nPNO:P1;\n", "Could not find drawing number.")]
     [InlineData(CdtText.Header + "XYZ:1;\nEOF;", "Could not parse line: \nXYZ:1;\nNo components or operations contain the key 'XYZ'")]
     [InlineData(CdtText.Header + "BOI1:2400:1200:12:0:0:145:OSB;\nST:45:1110:145:0:45:0:S:1110:45x145:C24;\nEOF;",
         "No commands are valid inside of board layers at this time.")]
+    [InlineData(CdtText.Header + "STA:45:1110:145:600:45:0:90:0:0:S:1110:45x145:C24;\nST:45:1110:145:0:45:0:S:1110:45x145:C24;\nEOF;",
+        "Invalid command inside of angular stud.")]
     [InlineData(CdtText.Header + "ROB:100:100:157:3;\nST:45:1110:145:0:45:0:S:1110:45x145:C24;\nROE;\nEOF;", "Invalid operation inside of routing.")]
     public void RejectsAnIncompleteOrUnknownFile(string contents, string message)
     {
@@ -111,7 +121,9 @@ public class CdtFileTests
     {
         CDTFile file = CDTFile.FromString(CdtText.Full);
         string path = Path.GetTempFileName();
-        file.Write(path);
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try { file.Write(path); } finally { CultureInfo.CurrentCulture = culture; }
 
         string written = File.ReadAllText(path);
         Assert.StartsWith("VERSION:2.1;\nTXT:Panel A;\nTXT:Second note;\nPNO:P7;\nELD:EXTERIOR;\nDNO:W-07;\nFL:2;\nPL:TRUE;", written);
@@ -119,8 +131,9 @@ public class CdtFileTests
         Assert.EndsWith("ROE;\nSTK:0:2400:1:7;\nEOF;", written);
         Assert.DoesNotContain("SPB", written);
         CDTFile readBack = CDTFile.Parse(path);
-        Assert.Single(readBack.Components.OfType<StudAngular>());
-        Assert.Equal(2, readBack.Components.OfType<BoardLayer>().Count());
+        Assert.Equal(file.Components.Select(x => x.GetType()), readBack.Components.Select(x => x.GetType()));
+        var angular = readBack.Components.OfType<StudAngular>().Single();
+        Assert.Equal((new Position(645, 45, 0), "N"), (angular.Cuts.Single().Position2, angular.Notches.Single().Type));
         Assert.Equal(file.Operations.Count(), readBack.Operations.Count());
         Assert.Equal(written, readBack.WriteToString());
     }
@@ -159,7 +172,7 @@ public class CdtFileTests
         file.Operations.Add(new AbsoluteCut { X = 10, Y = 20, Inclination = 45 });
 
         string written = file.WriteToString();
-        Assert.Contains("C24;\nBS:0:0:0:0:0:0:B:600:45x145:C16;\nST:2310", written);
+        Assert.Contains("C24;\nBS:0:0:0:0:0:0:B:600:45x145:C16;\nSTL:2310", written);
         Assert.DoesNotContain("TS:", written);
         Assert.DoesNotContain("ROB:", written);
         Assert.Contains("CPA:10:20:45;\nEOF;", written);

@@ -22,7 +22,7 @@ namespace Obnevex.LibCDT
         public static ElementDescription Parse(string input)
         {
             // A null input throws here before the switch is reached.
-            switch (input.ToLower())
+            switch (input.ToLowerInvariant())
             {
                 case "manual":
                     return ElementDescription.Manual;

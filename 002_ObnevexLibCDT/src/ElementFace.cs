@@ -28,7 +28,7 @@ namespace Obnevex.LibCDT
     {
         public static ElementFace Parse(string input)
         {
-            switch (input.ToLower())
+            switch (input.ToLowerInvariant())
             {
                 case "inside":
                     return ElementFace.Inside;

@@ -208,10 +208,10 @@ namespace Obnevex.LibCDT
                             result.SubPanels.Add(subPanel);
                             break;
                         // Reached when the id is EOF but the line is not exactly "EOF;", for
-                        // example "EOF:x;". This returns straight away, so the required-field
-                        // checks below are skipped.
+                        // example "EOF:x;". This ends the loop as "EOF;" does, so the required-field
+                        // checks below still run.
                         case "EOF":
-                            return result;
+                            goto checks;
                         // These records are recognized but discarded: the line is consumed and
                         // nothing is stored. A later Write does not reproduce them.
                         case "FRAMING_STATION":
@@ -253,6 +253,7 @@ namespace Obnevex.LibCDT
 
             // The checks run in this order, so a file missing several fields reports the drawing
             // number first.
+            checks:
             if (string.IsNullOrEmpty(result.DrawingNumber))
             {
                 throw new Exception("Could not find drawing number.");

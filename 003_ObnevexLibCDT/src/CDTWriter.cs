@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -84,7 +85,7 @@ namespace Obnevex.LibCDT
         }
 
         /// <summary>
-        /// Doubles and Lengths keep at most two decimals; Lengths are converted to millimetres
+        /// Doubles and Lengths keep at most two decimals, with a '.' in any culture; Lengths are converted to millimetres
         /// first, so 1.5 m gives "1500". Position and Dimension expand into three ':'-separated
         /// fields. Null becomes an empty field.
         /// </summary>
@@ -92,12 +93,12 @@ namespace Obnevex.LibCDT
         {
             if (value is double d)
             {
-                return d.ToString("0.##");
+                return d.ToString("0.##", CultureInfo.InvariantCulture);
             }
 
             if (value is Length length)
             {
-                return length.Millimeters.ToString("0.##");
+                return length.Millimeters.ToString("0.##", CultureInfo.InvariantCulture);
             }
 
             if (value is Position position)

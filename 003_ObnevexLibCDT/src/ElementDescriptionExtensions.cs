@@ -11,7 +11,7 @@ namespace Obnevex.LibCDT
         /// </summary>
         public static ElementDescription Parse(string input)
         {
-            switch (input.ToLower())
+            switch (input.ToLowerInvariant())
             {
                 case "manual":
                     return ElementDescription.Manual;

@@ -10,7 +10,7 @@ namespace Obnevex.LibCDT
         /// </summary>
         public static ElementFace Parse(string input)
         {
-            switch (input.ToLower())
+            switch (input.ToLowerInvariant())
             {
                 case "inside":
                     return ElementFace.Inside;

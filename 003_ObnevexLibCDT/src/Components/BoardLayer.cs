@@ -18,7 +18,7 @@ public enum BoardLayerFace
 
 /// <summary>
 /// One class covers all board layer ids; Parse takes the face from the third letter and the layer
-/// from the fourth.
+/// from the fourth, or layer 0 for a plain BOI or BOO.
 /// </summary>
 [Component("BOI")]
 [Component("BOI1")]
@@ -65,9 +65,9 @@ public class BoardLayer : IComponent, IComponentWithPositionDimensions
     /// <inheritdoc/>
     public void Write(CDTWriter builder)
     {
-        // Written as the prefix plus the layer number, so only layers 0 to 9 map back to a
-        // registered id.
-        builder.WriteLine((Face == BoardLayerFace.External ? "BOI" : "BOO") + Layer.ToString(), Dimensions, Position, Designation);
+        // Written as the prefix plus the layer number, or the plain prefix for layer 0, so only
+        // layers 0 to 6 map back to a registered id.
+        builder.WriteLine((Face == BoardLayerFace.External ? "BOI" : "BOO") + (Layer == 0 ? string.Empty : Layer.ToString()), Dimensions, Position, Designation);
         builder.WriteLine("BE;");
     }
 
@@ -77,8 +77,7 @@ public class BoardLayer : IComponent, IComponentWithPositionDimensions
     {
         string startLine = reader.ReadLineOrThrow();
         string functionId = startLine.GetFunctionId();
-        // A plain BOI or BOO has no fourth character, so this index throws for those ids.
-        Layer = int.Parse(functionId[3].ToString());
+        Layer = functionId.Length > 3 ? int.Parse(functionId[3].ToString()) : 0;
         Face = functionId[2] == 'I' ? BoardLayerFace.External : BoardLayerFace.Internal;
         (double dimX, double dimY, double dimZ, double posX, double posY, double posZ, string designation) = 
             startLine.GetValues<double, double, double, double, double, double, string>();

@@ -27,8 +27,8 @@ public class MultipleStudSubcomponent : ISubComponent
         Designation = designation;
 
 
-        // Every line before MSE; is parsed as a plain stud; without that marker the loop never
-        // ends once input runs out.
+        // Every line before MSE; is parsed as a plain stud; without that marker the end of input
+        // throws there.
         while ((line = reader.PeekLine()) != "MSE;")
         {
             Stud component = new();

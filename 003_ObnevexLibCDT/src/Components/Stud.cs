@@ -91,8 +91,7 @@ public class StudAngular : Stud
         Quality = quality;
 
         bool b = false;
-        // A line whose id is not CUT, NOT or STE; is never consumed, so the loop would peek it
-        // forever.
+        // A line whose id is not CUT, NOT or STE; throws, as the peeked line cannot be handed back.
         while (!b && (line = reader.PeekLine()) != null)
         {
             switch (line.GetFunctionId())
@@ -107,14 +106,21 @@ public class StudAngular : Stud
                     reader.ReadLine();
                     b = true;
                     break;
+                default:
+                    throw new Exception("Invalid command inside of angular stud.");
             }
         }
     }
     public override void Write(CDTWriter builder)
     {
-        // Cuts and notches are not written back.
         builder.WriteLine("STA", Dimensions, Position, VerticalAngle, HorizontalAngle, RotationAngle, Type,
             Length, Measurement, Quality);
+        foreach (Cut cut in Cuts)
+            builder.WriteLine("CUT", cut.Position1.X, cut.Position2.X, cut.Position3.X, cut.Position1.Y,
+                cut.Position2.Y, cut.Position3.Y, cut.Position1.Z, cut.Position2.Z, cut.Position3.Z);
+        foreach (Notch notch in Notches)
+            builder.WriteLine("NOT", notch.Dimensions, notch.Position, notch.VerticalAngle, notch.HorizontalAngle,
+                notch.RotationAngle, notch.Quality, notch.Measurement, notch.Length, notch.Type);
         builder.WriteLine("STE;");
     }
 }
@@ -125,4 +131,8 @@ public class StudAngular : Stud
 [Component("STL")]
 public class StudLongitudal : Stud
 {
+    public override void Write(CDTWriter builder)
+    {
+        builder.WriteLine("STL", Dimensions, Position, Type, Length, Measurement, Quality);
+    }
 }

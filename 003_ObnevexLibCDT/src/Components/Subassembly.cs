@@ -25,10 +25,11 @@ public class Subassembly : ISubComponent
         Designation = designation;
 
 
-        // Like MSB, but blank lines are skipped; any other line is parsed as a stud until SUE;.
+        // Like MSB, but blank lines are skipped; any other line is parsed as a stud until SUE;, and
+        // the end of input throws there.
         while ((line = reader.PeekLine()) != "SUE;")
         {
-            if (string.IsNullOrWhiteSpace(line))
+            if (line != null && string.IsNullOrWhiteSpace(line))
             {
                 reader.ReadLine();
                 continue;

@@ -1,5 +1,6 @@
 extern alias hmi;
 
+using System.Globalization;
 using System.Reflection;
 using System.Runtime.Serialization;
 using ProductionDashboard.API;
@@ -41,12 +42,33 @@ public class ClientRulesTests
 
         Assert.Equal("light-grey", formatter.Format(Shade.LightGrey, plain, typeof(Shade)));
         Assert.Equal("Dark", formatter.Format(Shade.Dark, plain, typeof(Shade)));
-        Assert.Equal("20260303", formatter.Format(new DateTimeOffset(2026, 3, 4, 2, 0, 0, TimeSpan.FromHours(5)), plain, typeof(DateTimeOffset)));
+        Assert.Equal("20260304", formatter.Format(new DateTimeOffset(2026, 3, 4, 2, 0, 0, TimeSpan.FromHours(5)), plain, typeof(DateTimeOffset)));
         Assert.Equal("20260304", formatter.Format(new DateTime(2026, 3, 4, 23, 30, 0, DateTimeKind.Utc), plain, typeof(DateTime)));
         Assert.Equal("3.50", formatter.Format(3.5, Parameters[0], typeof(double)));
         Assert.Equal("3.5", formatter.Format(3.5, plain, typeof(double)));
         Assert.Null(formatter.Format(null!, Parameters[0], typeof(double)));
         Assert.Throws<ArgumentNullException>(() => formatter.Format(3.5, null!, typeof(double)));
+    }
+
+    [Theory]
+    [MemberData(nameof(Formatters))]
+    public void SendsALocalDateAsItsOwnDayInAnyZoneAndCalendar(IUrlParameterFormatter formatter)
+    {
+        string? zone = Environment.GetEnvironmentVariable("TZ");
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+        TimeZoneInfo.ClearCachedData();
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        try
+        {
+            Assert.Equal("20260304", formatter.Format(new DateTime(2026, 3, 4, 0, 0, 0, DateTimeKind.Local), Parameters[1], typeof(DateTime)));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
     }
 
     [Fact]

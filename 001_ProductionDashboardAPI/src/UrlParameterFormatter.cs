@@ -44,16 +44,13 @@ namespace ProductionDashboard.API
 				{
 					if (parameterValue is DateTime val)
 					{
-						// Local times become UTC before the time of day is dropped, so 01:00 local
-						// at UTC+2 yields the previous day.
-						if (val.Kind == DateTimeKind.Local)
-							val = val.ToUniversalTime();
-
-						return val.ToString("yyyyMMdd");
+						// The caller's own calendar day is sent, so local midnight at UTC+2 stays
+						// that day.
+						return val.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 					}
 					else if (parameterValue is DateTimeOffset offset)
 					{
-						return offset.ToUniversalTime().ToString("yyyyMMdd");
+						return offset.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 					}
 				}
 			}

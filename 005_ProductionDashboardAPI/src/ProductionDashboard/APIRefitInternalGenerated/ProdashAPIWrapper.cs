@@ -85,17 +85,14 @@ namespace ProductionDashboard.API
 				{
 					if (parameterValue is DateTime dtParam)
 					{
-						// convert to UTC if it's not already
-						if (dtParam.Kind == DateTimeKind.Local) dtParam = dtParam.ToUniversalTime();
-
-						// Only the date part is sent, e.g. 14:30 on the 5th of a month becomes
-						// "yyyyMMdd" digits with no time. Any Query Format is ignored for dates.
-						return dtParam.ToString("yyyyMMdd");
+						// Only the caller's own date part is sent, e.g. 14:30 on the 5th of a month
+						// becomes "yyyyMMdd" digits with no time. Any Query Format is ignored for dates.
+						return dtParam.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 					}
 
 					if (parameterValue is DateTimeOffset dtoParam)
 					{
-						return dtoParam.ToUniversalTime().ToString("yyyyMMdd");
+						return dtoParam.ToString("yyyyMMdd", CultureInfo.InvariantCulture);
 					}
 				}
 			}
@@ -178,7 +175,7 @@ namespace ProductionDashboard.API.Models
 
 		public override string ToString()
 		{
-			return System.Text.Json.JsonSerializer.Serialize(this);
+			return System.Text.Json.JsonSerializer.Serialize(this, new JsonSerializerOptions { IncludeFields = true });
 		}
 	}
 

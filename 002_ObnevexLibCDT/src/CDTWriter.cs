@@ -42,16 +42,16 @@ namespace Obnevex.LibCDT
         }
 
         /// <summary>
-        /// Numbers are written with at most two decimals in the current culture, for example 12.345
+        /// Numbers are written with at most two decimals in the invariant culture, for example 12.345
         /// gives "12.35". Lengths are written in millimetres.
         /// </summary>
         string Stringify(object value)
         {
             if (value is double d)
-                return d.ToString("0.##");
+                return d.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
 
             if (value is UnitsNet.Length length)
-                return length.Millimeters.ToString("0.##");
+                return length.Millimeters.ToString("0.##", System.Globalization.CultureInfo.InvariantCulture);
 
             if (value is Position p)
                 return Stringify(p.X) + ":" + Stringify(p.Y) + ":" + Stringify(p.Z);

@@ -85,9 +85,9 @@ namespace Obnevex.LibCDT
         }
 
         /// <summary>
-        /// Doubles and Lengths keep at most two decimals, with a '.' in any culture; Lengths are converted to millimetres
-        /// first, so 1.5 m gives "1500". Position and Dimension expand into three ':'-separated
-        /// fields. Null becomes an empty field.
+        /// Doubles and Lengths keep at most two decimals, with a '.' in any culture; Lengths are
+        /// converted to millimetres first, so 1.5 m gives "1500". Position and Dimension expand into
+        /// three ':'-separated fields. Null becomes an empty field.
         /// </summary>
         private static string Stringify(object value)
         {

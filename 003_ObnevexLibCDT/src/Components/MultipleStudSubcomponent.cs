@@ -13,17 +13,16 @@ public class MultipleStudSubcomponent : ISubComponent
     [MemberNotNull(nameof(Designation))]
     public void Parse(CDTFileReader reader)
     {
-        // The first three numbers are dimensions and the next three the position, the reverse of
-        // the names used here.
+        // The first three numbers are dimensions and the next three the position.
         string line = reader.ReadLineOrThrow();
 
-        (double x, double y, double z, double dx1, double dy1, double dz1, string designation)
+        (double dimX, double dimY, double dimZ, double posX, double posY, double posZ, string designation)
             = line.GetValues<double, double, double, double, double, double, string>();
 
-        Position = new(dx1, dy1, dz1);
-        Dimensions = new(x.ToMillimeters(),
-            y.ToMillimeters(),
-            z.ToMillimeters());
+        Position = new(posX, posY, posZ);
+        Dimensions = new(dimX.ToMillimeters(),
+            dimY.ToMillimeters(),
+            dimZ.ToMillimeters());
         Designation = designation;
 
 

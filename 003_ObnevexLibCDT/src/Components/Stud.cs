@@ -32,14 +32,14 @@ public class Stud : BaseComponent
     [MemberNotNull(nameof(Type), nameof(Length), nameof(Measurement), nameof(Quality))]
     public override void Parse(CDTFileReader reader)
     {
-        (double x1, double x2, double x3, double x4, double x5, double x6, string type, string length,
+        (double dimX, double dimY, double dimZ, double posX, double posY, double posZ, string type, string length,
             string measurement, string quality) =
             reader.ReadLineOrThrow().GetValues<double, double, double, double, double, double, string, string, string,
                 string>();
 
         // The first three numbers are dimensions in millimetres and the next three the position.
-        Dimensions = new(x1.ToMillimeters(), x2.ToMillimeters(), x3.ToMillimeters());
-        Position = new(x4, x5, x6);
+        Dimensions = new(dimX.ToMillimeters(), dimY.ToMillimeters(), dimZ.ToMillimeters());
+        Position = new(posX, posY, posZ);
         Type = type;
         Length = length;
         Measurement = measurement;
@@ -73,15 +73,15 @@ public class StudAngular : Stud
     {
         string line = reader.ReadLineOrThrow();
 
-        (double x1, double x2, double x3, double x4, double x5, double x6, double verticalAngle, double horizontalAngle,
-                double rotationAngle, string type, string length, string measurement,
+        (double dimX, double dimY, double dimZ, double posX, double posY, double posZ, double verticalAngle,
+                double horizontalAngle, double rotationAngle, string type, string length, string measurement,
                 string quality) =
             line.GetValues<double, double, double, double, double, double, double, double, double, string, string,
                 string,
                 string>();
 
-        Dimensions = new(x1.ToMillimeters(), x2.ToMillimeters(), x3.ToMillimeters());
-        Position = new(x4, x5, x6);
+        Dimensions = new(dimX.ToMillimeters(), dimY.ToMillimeters(), dimZ.ToMillimeters());
+        Position = new(posX, posY, posZ);
         VerticalAngle = verticalAngle;
         HorizontalAngle = horizontalAngle;
         RotationAngle = rotationAngle;
@@ -90,9 +90,9 @@ public class StudAngular : Stud
         Measurement = measurement;
         Quality = quality;
 
-        bool b = false;
+        bool ended = false;
         // A line whose id is not CUT, NOT or STE; throws, as the peeked line cannot be handed back.
-        while (!b && (line = reader.PeekLine()) != null)
+        while (!ended && (line = reader.PeekLine()) != null)
         {
             switch (line.GetFunctionId())
             {
@@ -104,7 +104,7 @@ public class StudAngular : Stud
                     break;
                 case "STE;":
                     reader.ReadLine();
-                    b = true;
+                    ended = true;
                     break;
                 default:
                     throw new Exception("Invalid command inside of angular stud.");

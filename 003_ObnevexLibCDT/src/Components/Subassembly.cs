@@ -15,13 +15,13 @@ public class Subassembly : ISubComponent
     {
         string line = reader.ReadLineOrThrow();
 
-        (double x, double y, double z, double dx1, double dy1, double dz1, string designation)
+        (double dimX, double dimY, double dimZ, double posX, double posY, double posZ, string designation)
             = line.GetValues<double, double, double, double, double, double, string>();
 
-        Position = new(dx1, dy1, dz1);
-        Dimensions = new(x.ToMillimeters(),
-            y.ToMillimeters(),
-            z.ToMillimeters());
+        Position = new(posX, posY, posZ);
+        Dimensions = new(dimX.ToMillimeters(),
+            dimY.ToMillimeters(),
+            dimZ.ToMillimeters());
         Designation = designation;
 
 

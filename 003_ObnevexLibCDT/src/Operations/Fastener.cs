@@ -19,11 +19,11 @@ public class Fastener : IOperation
     [MemberNotNull(nameof(Comment))]
     public void Parse(CDTFileReader input)
     {
-        (double hx, double hy, double hz, double dx, double dy, double dz, int type, string comment) =
+        (double hx, double hy, double hz, double tx, double ty, double tz, int type, string comment) =
             input.ReadLineOrThrow().GetValues<double, double, double, double, double, double, int, string>();
 
         HeadPosition = new(hx, hy, hz);
-        TipPosition = new(dx, dy, dz);
+        TipPosition = new(tx, ty, tz);
 
         Type = type;
         Comment = comment;

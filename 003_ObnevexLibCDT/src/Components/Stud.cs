@@ -10,22 +10,22 @@ namespace Obnevex.LibCDT.Components;
 public class Stud : BaseComponent
 {
     /// <summary>
-    /// Gets or sets the study type.
+    /// Gets or sets the stud type.
     /// </summary>
     public string Type { get; set; }
 
     /// <summary>
-    /// Gets or sets the study length.
+    /// Gets or sets the stud length.
     /// </summary>
     public string Length { get; set; }
 
     /// <summary>
-    /// Gets or sets the study measurement.
+    /// Gets or sets the stud measurement.
     /// </summary>
     public string Measurement { get; set; }
 
     /// <summary>
-    /// Gets or sets the study quality.
+    /// Gets or sets the stud quality.
     /// </summary>
     public string Quality { get; set; }
 

@@ -34,7 +34,7 @@ namespace ProductionDashboard.API
 					// member name makes First throw.
 					enumAttribute = EnumMemberCache
 						.GetOrAdd(parameterType, (t) => new ConcurrentDictionary<string, EnumMemberAttribute>())
-						.GetOrAdd((string)parameterValue.ToString(),
+						.GetOrAdd(parameterValue.ToString(),
 							val => parameterType.GetMember(val).First().GetCustomAttribute<EnumMemberAttribute>()
 						);
 				}

@@ -94,7 +94,7 @@ public class BoardLayer : IComponent, IComponentWithPositionDimensions
         {
             string line = reader.PeekLine();
 
-            while (line != "BE;")
+            if (line != "BE;")
             {
                 throw new Exception("No commands are valid inside of board layers at this time.");
             }
